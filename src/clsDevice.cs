@@ -399,6 +399,8 @@ namespace DataLink
 
             // end of transmission.
             hexIn = hexIn + "EOT";
+            clsShared.Logger.Add(hexOut);
+            clsShared.Logger.Add(hexIn);
 
             // return.
             return result;

@@ -426,8 +426,8 @@ namespace DataLink
 
                 // Both fonts are Courier, and being monospaced is what makes the space-padded
                 // columns line up.
-                iTextSharp.text.Font calibriFontBold = FontFactory.GetFont("Courier", 9, iTextSharp.text.Font.UNDERLINE, BaseColor.BLACK);
-                iTextSharp.text.Font calibriFont = FontFactory.GetFont("Courier", 9, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                iTextSharp.text.Font calibriFontBold = FontFactory.GetFont("Courier", 9, iTextSharp.text.Font.UNDERLINE, BaseColor.Black);
+                iTextSharp.text.Font calibriFont = FontFactory.GetFont("Courier", 9, iTextSharp.text.Font.NORMAL, BaseColor.Black);
 
                 document = new Document();
 
@@ -566,6 +566,17 @@ namespace DataLink
                 _RefreshRequest &= ~(0x2);
                 btnRefresh_Click(null, null);
             }
+        }
+    }
+}
+
+namespace DataLink
+{
+    public partial class frmAnalysis
+    {
+        private bool ExportToExcel(string fileName, System.Windows.Forms.ProgressBar progressBar)
+        {
+            return frmDataLink.ExportToExcel(lstDataTable, lstDataTable.Columns.Count, fileName, progressBar);
         }
     }
 }

@@ -369,8 +369,8 @@ namespace DataLink
 
                 // Courier keeps every character the same width, which the text-based table depends
                 // on. fntBold is an underlined face used for labels and headers.
-                iTextSharp.text.Font fntBold = iTextSharp.text.FontFactory.GetFont("Courier", 9, iTextSharp.text.Font.UNDERLINE, iTextSharp.text.BaseColor.BLACK);
-                iTextSharp.text.Font font = iTextSharp.text.FontFactory.GetFont("Courier", 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+                iTextSharp.text.Font fntBold = iTextSharp.text.FontFactory.GetFont("Courier", 9, iTextSharp.text.Font.UNDERLINE, iTextSharp.text.BaseColor.Black);
+                iTextSharp.text.Font font = iTextSharp.text.FontFactory.GetFont("Courier", 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
                 doc = new iTextSharp.text.Document();
                 doc.SetPageSize(iTextSharp.text.PageSize.A4.Rotate());
@@ -586,6 +586,20 @@ namespace DataLink
             }
 
             return result;
+        }
+    }
+}
+
+namespace DataLink
+{
+    public partial class frmAuditTrail
+    {
+        /// <summary>
+        /// The four data columns; the filler column is left out.
+        /// </summary>
+        private bool ExportToExcel(string fileName, System.Windows.Forms.ProgressBar progressBar)
+        {
+            return frmDataLink.ExportToExcel(lstDataTable, lstDataTable.Columns.Count - 1, fileName, progressBar);
         }
     }
 }

@@ -210,8 +210,8 @@ namespace DataLink
                 List<int> columnWidths = new List<int>();
                 // Courier is monospaced, which the padded table relies on to line up columns.
                 // Labels use the underline style.
-                Font boldFont = FontFactory.GetFont("Courier", 9f, iTextSharp.text.Font.UNDERLINE, BaseColor.BLACK);
-                Font normalFont = FontFactory.GetFont("Courier", 9f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                Font boldFont = FontFactory.GetFont("Courier", 9f, iTextSharp.text.Font.UNDERLINE, BaseColor.Black);
+                Font normalFont = FontFactory.GetFont("Courier", 9f, iTextSharp.text.Font.NORMAL, BaseColor.Black);
 
                 document = new Document();
                 iTextSharp.text.pdf.PdfWriter.GetInstance(document, new FileStream(fileName, FileMode.Create));
@@ -424,7 +424,7 @@ namespace DataLink
                     image.ScaleToFit(450f, 450f);
                     image.Border = Rectangle.BOX;
                     image.BorderWidth = 2f;
-                    image.BorderColor = BaseColor.BLACK;
+                    image.BorderColor = BaseColor.Black;
                     image.Alignment = Image.ALIGN_CENTER;
                     document.Add(image);
 

@@ -541,8 +541,6 @@ namespace DataLink
 			// chkDataTable
 			this.chkDataTable.Appearance = System.Windows.Forms.Appearance.Button;
 			this.chkDataTable.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.chkDataTable.Image = global::DataLink.Properties.Resources.chkTable;
-			this.chkDataTable.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.chkDataTable.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.chkDataTable.Location = new System.Drawing.Point(350, 72);
 			this.chkDataTable.Size = new System.Drawing.Size(118, 32);
@@ -552,8 +550,6 @@ namespace DataLink
 			// chkChart
 			this.chkChart.Appearance = System.Windows.Forms.Appearance.Button;
 			this.chkChart.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.chkChart.Image = global::DataLink.Properties.Resources.chkChart;
-			this.chkChart.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.chkChart.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.chkChart.Location = new System.Drawing.Point(472, 72);
 			this.chkChart.Size = new System.Drawing.Size(118, 32);

@@ -190,6 +190,7 @@ namespace DataLink
 
         public clsDevice()
         {
+            SerialPort.Encoding = System.Text.Encoding.UTF8;
             SerialPort.DataReceived += (sender, e) => SerialPort_DataReceivedEvent.Set();
         }
 

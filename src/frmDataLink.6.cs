@@ -351,14 +351,11 @@ namespace DataLink
             return ExportToExcel(lstDataTable, lstDataTable.Columns.Count, fileName, progressBar);
         }
 
-        /// <summary>
-        /// The table as a tab-separated text file, one line a row and every cell kept.
-        /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
             string fileName = AskFileName(sfdFileToSave, trnStr_Save, "DataLink files (*.txt)|*.txt");
             if (fileName == string.Empty) return;
-            File.WriteAllLines(fileName, lstDataTable.Items.Cast<ListViewItem>().Select(item => string.Join("\t", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text))));
+            SaveTable(fileName);
             MessageBox.Show(trnStr_InfoFileSaved, clsShared.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
@@ -366,11 +363,24 @@ namespace DataLink
         {
             string fileName = AskFileName(ofdFileToOpen, trnStr_Open, "DataLink files (*.txt)|*.txt");
             if (fileName == string.Empty) return;
+            OpenTable(fileName);
+            MessageBox.Show(trnStr_InfoFileLoaded, clsShared.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// The table as a tab-separated text file, one line a row and every cell kept.
+        /// </summary>
+        private void SaveTable(string fileName)
+        {
+            File.WriteAllLines(fileName, lstDataTable.Items.Cast<ListViewItem>().Select(item => string.Join("\t", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text))));
+        }
+
+        private void OpenTable(string fileName)
+        {
             lstDataTable.Items.Clear();
             foreach (string line in File.ReadAllLines(fileName))
                 lstDataTable.Items.Add(new ListViewItem(line.Split('\t')));
             UpdateChartFilters();
-            MessageBox.Show(trnStr_InfoFileLoaded, clsShared.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }

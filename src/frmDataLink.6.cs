@@ -102,7 +102,11 @@ namespace DataLink
         {
             if (!clsShared.Device.SerialPort.IsOpen)
             {
-                if (!clsShared.Device.TryConnect()) return;
+                if (!clsShared.Device.TryConnect())
+                {
+                    ShowDeviceInformation(false);
+                    return;
+                }
                 ShowDeviceInformation(true);
                 // The analysis rows depend on the model just found.
                 Translate();

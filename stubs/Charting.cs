@@ -125,6 +125,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public void SaveImage(string fileName, ChartImageFormat format)
         {
+            // GDI+ does not map Windows folder separators the way Mono's file calls do.
+            fileName = fileName.Replace('\\', System.IO.Path.DirectorySeparatorChar);
             using (Bitmap bitmap = new Bitmap(Math.Max(Width, 600), Math.Max(Height, 400)))
             {
                 using (Graphics g = Graphics.FromImage(bitmap))

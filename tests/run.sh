@@ -13,4 +13,4 @@ meter=$!
 trap 'kill $meter 2>/dev/null; rm -rf "$work"' EXIT
 cd "$root"
 dotnet build src/DataLink.csproj
-LD_PRELOAD="$work/ptyshim.so" MONO_IOMAP=all xvfb-run -a -s "-screen 0 1600x1000x24" dotnet test tests/DataLink.Tests/DataLink.Tests.csproj
+LD_PRELOAD="$work/ptyshim.so" MONO_IOMAP=all xvfb-run -a -s "-screen 0 1600x1000x24" dotnet test tests/DataLink.Tests/DataLink.Tests.csproj "$@"

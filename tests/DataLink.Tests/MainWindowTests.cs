@@ -80,7 +80,7 @@ namespace DataLink.Tests
                 Assert.True(form.lblCalData_TEMP.Visible);
                 Assert.Contains("ID:PT A 0001", form.lblCalData_TEMP.Text);
                 Assert.Contains("CH3:\n2026-10-02", form.lblCalData_TEMP.Text);
-                Assert.Contains("CH4:\nNot Calibrated", form.lblCalData_TEMP.Text);
+                Assert.Contains("CH4:\nID:PT D 0004\nNot Calibrated", form.lblCalData_TEMP.Text);
             }
             form.Close();
         }
@@ -179,7 +179,7 @@ namespace DataLink.Tests
             Call(form, "AddTableDataRecord", clsDevice.ParseMeasures("Date=d;Time=t;mV=12/M"), false);
             Assert.Equal(new[] { "25.0", "°C", "MTC" }, new[] { 7, 8, 9 }.Select(i => form.lstDataTable.Items[0].SubItems[i].Text));
             Call(form, "AddTableDataRecord", clsDevice.ParseMeasures("Date=d;Time=t;mV=12/M;Temperature_C=20/M"), false);
-            Assert.Single(form.lstDataTable.Items);
+            Assert.Equal("20", form.lstDataTable.Items[1].SubItems[7].Text);
             form.Close();
         }
 

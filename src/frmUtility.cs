@@ -175,9 +175,9 @@ namespace DataLink
                     Lines = new string[] { txtLog.Text };
 
                 // Walks from the end so the bottom line of the box is written first, numbered
-                // 00001. With five lines, i = 4 gives 00001 and i = 1 gives 00004. Lines without "
+                // 00001. With five lines, i = 4 gives 00001 and i = 0 gives 00005. Lines without "
                 // - " are skipped, including the empty piece after a trailing newline.
-                for (int i = Lines.Length - 1; i > 0; i--)
+                for (int i = Lines.Length - 1; i >= 0; i--)
                 {
                     if (Lines[i].Contains(" - "))
                     {

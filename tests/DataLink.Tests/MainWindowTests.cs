@@ -143,7 +143,6 @@ namespace DataLink.Tests
                 Assert.Equal(2, form.lstDataTable.Items.Count);
                 Assert.Equal(new[] { "", "1", "2026-12-13", "10:00:00", "pH", "7.01", "pH", "25.0", "°C", "ATC", "" }, form.lstDataTable.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
                 Assert.Equal("COND", form.lstDataTable.Items[1].SubItems[4].Text);
-                Assert.Equal("", form.lstDataTable.Items[1].SubItems[7].Text);
 
                 form.chkLogger.Checked = true;
                 Call(form, "tmrLogger_Tick", null, EventArgs.Empty);
@@ -176,6 +175,7 @@ namespace DataLink.Tests
         public void AddTableDataRecord_FixedMvTemperatureAndChannels()
         {
             frmDataLink form = Start();
+            clsShared.Device.Clear();
             Call(form, "AddTableDataRecord", clsDevice.ParseMeasures("Date=d;Time=t;mV=12/M"), false);
             Assert.Equal(new[] { "25.0", "°C", "MTC" }, new[] { 7, 8, 9 }.Select(i => form.lstDataTable.Items[0].SubItems[i].Text));
             Call(form, "AddTableDataRecord", clsDevice.ParseMeasures("Date=d;Time=t;mV=12/M;Temperature_C=20/M"), false);

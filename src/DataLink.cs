@@ -341,6 +341,7 @@ namespace DataLink
 			this.pctLog.Location = new System.Drawing.Point(1236, 20);
 			this.pctLog.Size = new System.Drawing.Size(32, 32);
 			this.pctLog.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+			this.pctLog.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.pctLog.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.pctLog.Name = "pctLog";
 			this.pctLog.Click += new System.EventHandler(this.pctLog_Click);

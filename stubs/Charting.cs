@@ -47,7 +47,19 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public double YValue;
     }
 
-    public class DataPointCollection : Collection<DataPoint>
+    /// <summary>
+    /// A collection that tells its chart to repaint when it changes.
+    /// </summary>
+    public class ChartCollection<T> : Collection<T>
+    {
+        internal Action Changed;
+        protected override void InsertItem(int index, T item) { base.InsertItem(index, item); Changed?.Invoke(); }
+        protected override void SetItem(int index, T item) { base.SetItem(index, item); Changed?.Invoke(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
+    }
+
+    public class DataPointCollection : ChartCollection<DataPoint>
     {
         public void AddXY(object x, double y) { Add(new DataPoint { XValue = x, YValue = y }); }
         public void InsertXY(int index, object x, double y) { Insert(index, new DataPoint { XValue = x, YValue = y }); }
@@ -66,7 +78,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Series(string name) { Name = name; }
     }
 
-    public class NamedCollection<T> : Collection<T>
+    public class NamedCollection<T> : ChartCollection<T>
     {
         private readonly Func<T, string> _name;
         internal NamedCollection(Func<T, string> name) { _name = name; }
@@ -76,7 +88,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class SeriesCollection : NamedCollection<Series>
     {
         public SeriesCollection() : base(s => s.Name) { }
-        public Series Add(string name) { Series s = new Series(name); Add(s); return s; }
+        public Series Add(string name) { Series s = new Series(name); s.Points.Changed = Changed; Add(s); return s; }
     }
 
     public class ChartAreaCollection : NamedCollection<ChartArea>
@@ -84,7 +96,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartAreaCollection() : base(a => a.Name) { }
     }
 
-    public class TitleCollection : Collection<Title>
+    public class TitleCollection : ChartCollection<Title>
     {
         public Title Add(string text) { Title t = new Title(text); Add(t); return t; }
     }
@@ -120,6 +132,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Chart()
         {
             Printing = new PrintingManager(this);
+            Series.Changed = ChartAreas.Changed = Titles.Changed = Invalidate;
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
         }
 

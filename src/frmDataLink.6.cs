@@ -118,7 +118,7 @@ namespace DataLink
                 ShowDeviceInformation(false);
                 return;
             }
-            lblSerialNumber.Text = clsShared.Device.SerialNumber;
+            ShowDeviceInformation(true);
             while (clsShared.AnalysisChangeRequests.Count > 0)
             {
                 clsShared.t_AnalysisChangeRequest request = clsShared.AnalysisChangeRequests.Dequeue();

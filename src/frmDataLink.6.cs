@@ -161,7 +161,7 @@ namespace DataLink
                 return options.TableDataMode + ":  " + options.FormattedValue + " " + options.MeasureUnit + (m.MTC ? " MTC" : "");
             }));
             while (pnlRealTime.Controls.Count - 1 > channels.Count) pnlRealTime.Controls.RemoveAt(pnlRealTime.Controls.Count - 1);
-            while (pnlRealTime.Controls.Count - 1 < channels.Count) pnlRealTime.Controls.Add(new ctlTemp74MultiviewItem());
+            while (pnlRealTime.Controls.Count - 1 < channels.Count) pnlRealTime.Controls.Add(new ctlTemp74MultiviewItem { Margin = Padding.Empty });
             int reference;
             int.TryParse(clsShared.Device.Parameter("ReferenceProbe").Value.ToString(), out reference);
             bool showDifference = clsShared.Device.ModelID == "10" || clsShared.Device.Parameter("ViewTempDifference").Value.ToString() == "1";

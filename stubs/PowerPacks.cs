@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.VisualBasic.PowerPacks (ShapeContainer, LineShape), which is not served
-// here: only the members that the designer of ctlTemp74MultiviewItem sets. The container draws its
-// visible lines on its parent.
+// here: only the members that the designer of ctlTemp74MultiviewItem sets. The container stays
+// hidden and draws its visible lines on its parent, under the parent's other controls.
 namespace Microsoft.VisualBasic.PowerPacks
 {
     using System.Collections.Generic;
@@ -27,17 +27,18 @@ namespace Microsoft.VisualBasic.PowerPacks
         public new bool Visible
         {
             get { return base.Visible; }
-            set { base.Visible = value; Parent?.Invalidate(); }
+            set { base.Visible = value; Parent?.Parent?.Invalidate(); }
         }
         internal override void Draw(Graphics g)
         {
+            Control host = Parent.Parent;
             if (!base.Visible) return;
             // Lines anchored right or bottom follow the container's size, as the designer set them
             // for a 321 x 34 item.
-            int dx = (Anchor & AnchorStyles.Right) != 0 && (Anchor & AnchorStyles.Left) == 0 ? Parent.Width - 321 : 0;
-            int dy = (Anchor & AnchorStyles.Bottom) != 0 && (Anchor & AnchorStyles.Top) == 0 ? Parent.Height - 34 : 0;
-            int wx = (Anchor & AnchorStyles.Right) != 0 && (Anchor & AnchorStyles.Left) != 0 ? Parent.Width - 321 : 0;
-            int hy = (Anchor & AnchorStyles.Bottom) != 0 && (Anchor & AnchorStyles.Top) != 0 ? Parent.Height - 34 : 0;
+            int dx = (Anchor & AnchorStyles.Right) != 0 && (Anchor & AnchorStyles.Left) == 0 ? host.Width - 321 : 0;
+            int dy = (Anchor & AnchorStyles.Bottom) != 0 && (Anchor & AnchorStyles.Top) == 0 ? host.Height - 34 : 0;
+            int wx = (Anchor & AnchorStyles.Right) != 0 && (Anchor & AnchorStyles.Left) != 0 ? host.Width - 321 : 0;
+            int hy = (Anchor & AnchorStyles.Bottom) != 0 && (Anchor & AnchorStyles.Top) != 0 ? host.Height - 34 : 0;
             using (Pen pen = new Pen(BorderColor))
                 g.DrawLine(pen, X1 + dx, Y1 + dy, X2 + dx + wx, Y2 + dy + hy);
         }
@@ -60,13 +61,13 @@ namespace Microsoft.VisualBasic.PowerPacks
         public ShapeContainer()
         {
             Shapes = new ShapeCollection(this);
-            Dock = DockStyle.Fill;
-            BackColor = Color.Transparent;
+            Visible = false;
         }
-        protected override void OnPaint(PaintEventArgs e)
+        protected override void OnParentChanged(System.EventArgs e)
         {
-            base.OnPaint(e);
-            foreach (Shape shape in Shapes) shape.Draw(e.Graphics);
+            base.OnParentChanged(e);
+            if (Parent != null)
+                Parent.Paint += (sender, args) => { foreach (Shape shape in Shapes) shape.Draw(args.Graphics); };
         }
     }
 }

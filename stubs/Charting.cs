@@ -108,7 +108,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
         internal PrintingManager(Chart chart)
         {
             _Chart = chart;
-            PrintDocument.PrintPage += (s, e) => _Chart.Draw(e.Graphics, e.MarginBounds);
+            PrintDocument.DefaultPageSettings.Landscape = true;
+            PrintDocument.PrintPage += (s, e) =>
+            {
+                using (Bitmap bitmap = _Chart.ToBitmap())
+                {
+                    float scale = Math.Min((float)e.MarginBounds.Width / bitmap.Width, (float)e.MarginBounds.Height / bitmap.Height);
+                    e.Graphics.DrawImage(bitmap, e.MarginBounds.Left, e.MarginBounds.Top, bitmap.Width * scale, bitmap.Height * scale);
+                }
+            };
         }
         public void Print(bool showPrintDialog)
         {
@@ -140,12 +148,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             // GDI+ does not map Windows folder separators the way Mono's file calls do.
             fileName = fileName.Replace('\\', System.IO.Path.DirectorySeparatorChar);
-            using (Bitmap bitmap = new Bitmap(Math.Max(Width, 600), Math.Max(Height, 400)))
-            {
-                using (Graphics g = Graphics.FromImage(bitmap))
-                    Draw(g, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+            using (Bitmap bitmap = ToBitmap())
                 bitmap.Save(fileName, format == ChartImageFormat.Bmp ? ImageFormat.Bmp : format == ChartImageFormat.Jpeg ? ImageFormat.Jpeg : ImageFormat.Png);
-            }
+        }
+
+        internal Bitmap ToBitmap()
+        {
+            Bitmap bitmap = new Bitmap(Math.Max(Width, 600), Math.Max(Height, 400));
+            using (Graphics g = Graphics.FromImage(bitmap))
+                Draw(g, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+            return bitmap;
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -190,7 +190,23 @@ namespace DataLink
 
         public clsDevice()
         {
-            SerialPort.Encoding = System.Text.Encoding.UTF8;
+            ReleasePort();
+        }
+
+        /// <summary>
+        /// Closes the port; one whose device vanished may refuse to close, so a new port object
+        /// takes its place.
+        /// </summary>
+        private void ReleasePort()
+        {
+            try
+            {
+                SerialPort.Close();
+            }
+            catch (Exception)
+            {
+            }
+            SerialPort = new SerialPort { Encoding = System.Text.Encoding.UTF8 };
             SerialPort.DataReceived += (sender, e) => SerialPort_DataReceivedEvent.Set();
         }
 
@@ -259,7 +275,7 @@ namespace DataLink
         /// </summary>
         public bool TryConnect()
         {
-            if (SerialPort.IsOpen) SerialPort.Close();
+            ReleasePort();
             foreach (string port in SerialPort.GetPortNames())
             {
                 try
@@ -275,11 +291,11 @@ namespace DataLink
                         _IdentificationNumber = Parameter("Identification_Nr").Value.ToString();
                         if (_Model != string.Empty) return true;
                     }
-                    SerialPort.Close();
+                    ReleasePort();
                 }
                 catch (Exception)
                 {
-                    if (SerialPort.IsOpen) SerialPort.Close();
+                    ReleasePort();
                 }
             }
             Clear();
@@ -295,11 +311,11 @@ namespace DataLink
             try
             {
                 if (SerialPort.IsOpen && SerialPort_WriteCommand("RMD 100", 500, false) != string.Empty) return true;
-                if (SerialPort.IsOpen) SerialPort.Close();
             }
             catch (Exception)
             {
             }
+            ReleasePort();
             return tryConnect && TryConnect();
         }
 

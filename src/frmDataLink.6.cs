@@ -92,6 +92,12 @@ namespace DataLink
                 }
                 if (!clsShared.MainPollLowPriority) DeviceTick();
             }
+            catch (IOException)
+            {
+                // The meter went away in the middle of a command.
+                clsShared.Device.CheckConnection(false);
+                ShowDeviceInformation(false);
+            }
             finally
             {
                 clsShared.DeviceManagement = false;

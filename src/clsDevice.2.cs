@@ -377,8 +377,7 @@ namespace DataLink
 
         public bool Command_GetRecords(enmMeasureType type, bool onScreenOnly)
         {
-            MemoryRecords = ReadList("600").Select(ParseMeasures)
-                .Where(record => type == enmMeasureType.ALL || record.Any(measure => measure.Type == type)).ToList();
+            MemoryRecords = ReadList("600").Select(ParseMeasures).ToList();
             return SerialPort.IsOpen;
         }
 

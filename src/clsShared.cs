@@ -37,7 +37,6 @@ namespace DataLink
             public void Add(string text)
             {
                 Items.Add(DateTime.Now.ToString("HH:mm:ss.fff") + " - " + text);
-                if (Items.Count > MaximumLogLimit) Items.RemoveAt(0);
                 Added?.Invoke(null, EventArgs.Empty);
             }
 

@@ -114,7 +114,7 @@ namespace DataLink
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmLanguage";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Language";
             this.ResumeLayout(false);
         }

@@ -9,8 +9,6 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Application
     {
-        public bool Visible;
-        public bool DisplayAlerts;
         public Workbooks Workbooks { get; } = new Workbooks();
         public void Quit() { }
     }

@@ -113,7 +113,6 @@ namespace DataLink
                     ShowDeviceInformation(false);
                     return;
                 }
-                ShowDeviceInformation(true);
                 // The analysis rows depend on the model just found.
                 Translate();
                 UpdateParams();

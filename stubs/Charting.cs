@@ -73,7 +73,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public AxisType YAxisType = AxisType.Primary;
         public int BorderWidth = 1;
         public bool IsValueShownAsLabel;
-        public Color Color = Color.Empty;
         public DataPointCollection Points = new DataPointCollection();
         public Series(string name) { Name = name; }
     }
@@ -220,8 +219,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 g.DrawString(min.ToString("0.##"), font, Brushes.Black, labelX, plot.Bottom - 12);
                 foreach (Series s in onAxis)
                 {
-                    Color color = s.Color.IsEmpty ? colors[seriesIndex++ % colors.Length] : s.Color;
-                    DrawSeries(g, s, plot, min, max, color, font);
+                    DrawSeries(g, s, plot, min, max, colors[seriesIndex++ % colors.Length], font);
                 }
             }
         }

@@ -15,8 +15,9 @@ namespace DataLink
         /// <summary>
         /// Plots one series from lstDataTable against time, adding a temperature series on the
         /// secondary axis when any matching row has a temperature. Rows match on series name
-        /// (column 4) and on being a double-measure record or not. Columns 2 and 3 give date and
-        /// time, 5 and 6 value and unit, and 7 and 8 temperature and unit.
+        /// (column 4), on being a double-measure record or not, and on the name of their filter
+        /// (CurrentFilterName). Columns 2 and 3 give date and time, 5 and 6 value and unit, and 7
+        /// and 8 temperature and unit.
         /// </summary>
         private void Chart_Build(int areaNumber, string seriesName, bool isDoubleReading, string filterName)
         {
@@ -41,7 +42,7 @@ namespace DataLink
             // dropped later unless the pair is ℃ and ℉.
             for (int row = 0; row < this.lstDataTable.Items.Count; row++)
             {
-                if ((this.lstDataTable.Items[row].SubItems[4].Text == seriesName) && (this.IsDoubleMeasureRecord(row) == isDoubleReading))
+                if ((this.lstDataTable.Items[row].SubItems[4].Text == seriesName) && (this.IsDoubleMeasureRecord(row) == isDoubleReading) && (this.CurrentFilterName(row) == filterName))
                 {
                     string unit = this.lstDataTable.Items[row].SubItems[6].Text;
                     if (valuesUnitCount.ContainsKey(unit))
@@ -66,7 +67,7 @@ namespace DataLink
             // temperature presence.
             for (int row = 0; row < this.lstDataTable.Items.Count; row++)
             {
-                if ((this.lstDataTable.Items[row].SubItems[4].Text == seriesName) && (this.IsDoubleMeasureRecord(row) == isDoubleReading))
+                if ((this.lstDataTable.Items[row].SubItems[4].Text == seriesName) && (this.IsDoubleMeasureRecord(row) == isDoubleReading) && (this.CurrentFilterName(row) == filterName))
                 {
                     // One non-empty temperature cell is enough to add the temperature series for
                     // all matching rows.
@@ -90,7 +91,7 @@ namespace DataLink
                 Dictionary<string, int> temperatureUnitCount = new Dictionary<string, int>();
                 for (int row = 0; row < this.lstDataTable.Items.Count; row++)
                 {
-                    if ((this.lstDataTable.Items[row].SubItems[4].Text == seriesName) && (this.IsDoubleMeasureRecord(row) == isDoubleReading))
+                    if ((this.lstDataTable.Items[row].SubItems[4].Text == seriesName) && (this.IsDoubleMeasureRecord(row) == isDoubleReading) && (this.CurrentFilterName(row) == filterName))
                     {
                         string unit = this.lstDataTable.Items[row].SubItems[8].Text;
                         if (temperatureUnitCount.ContainsKey(unit))
@@ -113,7 +114,7 @@ namespace DataLink
             frmDataLink.t_ChartPoint point = default(frmDataLink.t_ChartPoint);
             for (int row = 0; row < this.lstDataTable.Items.Count; row++)
             {
-                if ((this.lstDataTable.Items[row].SubItems[4].Text != seriesName) || (this.IsDoubleMeasureRecord(row) != isDoubleReading))
+                if ((this.lstDataTable.Items[row].SubItems[4].Text != seriesName) || (this.IsDoubleMeasureRecord(row) != isDoubleReading) || (this.CurrentFilterName(row) != filterName))
                     continue;
 
                 bool valueConverted = false;

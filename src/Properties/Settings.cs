@@ -6,13 +6,13 @@ namespace DataLink.Properties
     {
         public Settings()
         {
-            // Mono saves a setting that was never read in this run as an empty value: every
-            // setting is read before a save, so each keeps its value.
+            // Mono saves a setting that still holds its default, or was never read in this run, as
+            // an empty value: every setting is set to its own value before a save, so each keeps it.
             SettingsSaving += (sender, e) =>
             {
                 foreach (SettingsProperty property in Properties)
                 {
-                    object value = this[property.Name];
+                    this[property.Name] = this[property.Name];
                 }
             };
         }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using DataLink;
@@ -36,6 +38,26 @@ namespace DataLink.Tests
             Assert.Equal("Data - Ora", form.crtChart.ChartAreas[0].AxisX.Title);
             DataLink.Properties.Settings.Default.Language = "0";
             form.Close();
+        }
+
+        [Fact]
+        public void Settings_FirstSaveKeepsTheDefaults()
+        {
+            DataLink.Properties.Settings settings = DataLink.Properties.Settings.Default;
+            // Reading a setting makes Mono's settings provider work out the folder of its
+            // user.config, which it keeps to itself.
+            string language = settings.Language;
+            string monoFolder = (string)typeof(SettingsBase).Assembly.GetType("System.Configuration.CustomizableFileSettingsProvider")?.GetField("userLocalPath", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            File.Delete(monoFolder != null ? Path.Combine(monoFolder, "user.config") : ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath);
+            settings.Reload();
+            settings.Language = "4";
+            settings.Save();
+            settings.Reload();
+            Assert.Equal("4", settings.Language);
+            Assert.Equal("100", settings.LogLimit);
+            Assert.Equal("0", settings.RememberCredentials);
+            settings.Language = "0";
+            settings.Save();
         }
 
         [Fact]
@@ -205,7 +227,9 @@ namespace DataLink.Tests
                 Assert.Equal(AxisType.Secondary, form.crtChart.Series["pH Temperature"].YAxisType);
                 Assert.False(form.crtChart.ChartAreas[1].Visible);
 
+                Call(form, "AddTableDataRecord", clsDevice.ParseMeasures("Date=2026-12-11;Time=08:00:00;pH=8.00/M;Temperature_C=25.0/M;Cond_S_cm=1000/M;Temperature_C=25.0/M"), false);
                 filters["pH | mV"].Checked = true;
+                Assert.Equal(new[] { 7.02, 4.01 }, form.crtChart.Series["pH"].Points.Select(p => p.YValue));
                 Assert.True(form.crtChart.ChartAreas[1].Visible);
                 Assert.Equal("ChartArea2", form.crtChart.Series["mV"].ChartArea);
 

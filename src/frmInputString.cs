@@ -31,7 +31,7 @@ namespace DataLink
             set { txtValue.Text = value; }
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        protected virtual void btnSave_Click(object sender, EventArgs e)
         {
             Saved = true;
             Close();

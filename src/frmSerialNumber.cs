@@ -4,20 +4,22 @@ using System.Windows.Forms;
 namespace DataLink
 {
     /// <summary>
-    /// Writes a new serial number to the meter, with the main window's device tick paused.
+    /// Writes a new serial number to the meter, with the main window's device tick paused; the
+    /// text box and buttons are frmInputString's.
     /// </summary>
-    public partial class frmSerialNumber : Form
+    public class frmSerialNumber : frmInputString
     {
         public frmSerialNumber()
         {
-            InitializeComponent();
-            txtSerialNumber.Text = clsShared.Device.SerialNumber;
+            Text = "Set Serial Number";
+            Field = "Serial Number";
+            FieldValue = clsShared.Device.SerialNumber;
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        protected override void btnSave_Click(object sender, EventArgs e)
         {
             if (!clsShared.MainForm.DeviceManagement_Pause()) return;
-            bool saved = clsShared.Device.Command_SetSerialNumber(txtSerialNumber.Text);
+            bool saved = clsShared.Device.Command_SetSerialNumber(FieldValue);
             clsShared.MainForm.DeviceManagement_Restart();
             if (saved)
                 Close();

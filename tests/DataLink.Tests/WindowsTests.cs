@@ -116,7 +116,7 @@ namespace DataLink.Tests
             {
                 Tick(form);
                 frmSerialNumber serialNumber = new frmSerialNumber();
-                Get<TextBox>(serialNumber, "txtSerialNumber").Text = "SN-000099999";
+                serialNumber.FieldValue = "SN-000099999";
                 Call(serialNumber, "btnSave_Click", null, EventArgs.Empty);
                 Assert.Contains("GET 121=SN-000099999", File.ReadAllText(meter.DataFile));
                 Tick(form);

@@ -170,7 +170,7 @@ namespace DataLink
             int reference;
             int.TryParse(clsShared.Device.Parameter("ReferenceProbe").Value.ToString(), out reference);
             bool showDifference = clsShared.Device.ModelID == "10" || clsShared.Device.Parameter("ViewTempDifference").Value.ToString() == "1";
-            float referenceValue;
+            float referenceValue = 0f;
             bool hasReference = reference >= 1 && reference <= channels.Count && float.TryParse(channels[reference - 1].Value, out referenceValue);
             for (int i = 0; i < channels.Count; i++)
             {
@@ -187,7 +187,7 @@ namespace DataLink
                 item.HandleAlarms = clsShared.Device.Parameter("Alarms_CH" + (i + 1)).Value.ToString() == "1" && float.TryParse(channels[i].Value, out value);
                 item.IsReference = reference == i + 1;
                 item.TemperatureDifference = hasReference && showDifference && reference != i + 1 && float.TryParse(channels[i].Value, out value)
-                    ? (value - float.Parse(channels[reference - 1].Value)).ToString("+0.00;-0.00;0.00") : string.Empty;
+                    ? (value - referenceValue).ToString("+0.00;-0.00;0.00") : string.Empty;
                 item.IsLastOnScreen = i == channels.Count - 1;
             }
         }

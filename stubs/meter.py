@@ -4,10 +4,10 @@
 It reads what clsDevice.SerialPort_WriteCommand sends on standard input ("2016I", then one line a
 character, then a CR line) and answers "<command>\\r<value>:" on standard output. The values come
 from a plain text data file of "COMMAND=VALUE" lines ("GET 120=CMMP6"), re-read when the file
-changes. "SET <register> <value>" stores the value under "GET <register>" and writes the file back.
-The boot-loader commands are acknowledged, and the firmware bytes (a base64 line before each
-FWDATA) are kept in the file named by the second argument. It holds no device logic: all meaning
-stays in clsDevice. Run it on a pseudo-terminal, e.g. socat pty,link=/dev/ttyUSB0,raw,echo=0,ignoreeof
+changes. "SET <register> <value>" stores the value under "GET <register>" and writes the file back,
+its "#" comment lines first. The boot-loader commands are acknowledged, and the firmware bytes (a
+base64 line before each FWDATA) are kept in the file named by the second argument. It holds no
+device logic: all meaning stays in clsDevice. Run it on a pseudo-terminal, e.g. socat pty,link=/dev/ttyUSB0,raw,echo=0,ignoreeof
 EXEC:"meter.py data.txt firmware.bin".
 """
 import base64
@@ -16,18 +16,20 @@ import sys
 
 data_file = sys.argv[1]
 firmware_file = sys.argv[2] if len(sys.argv) > 2 else data_file + ".firmware.bin"
-values, loaded_at = {}, None
+values, comments, loaded_at = {}, [], None
 
 
 def load():
-    global values, loaded_at
+    global values, comments, loaded_at
     mtime = os.stat(data_file).st_mtime
     if mtime != loaded_at:
-        values, loaded_at = {}, mtime
+        values, comments, loaded_at = {}, [], mtime
         with open(data_file, encoding="utf-8") as f:
             for line in f:
                 line = line.rstrip("\r\n")
-                if "=" in line and not line.startswith("#"):
+                if line.startswith("#"):
+                    comments.append(line + "\n")
+                elif "=" in line:
                     key, value = line.split("=", 1)
                     values[key] = value
 
@@ -35,6 +37,7 @@ def load():
 def save():
     global loaded_at
     with open(data_file, "w", encoding="utf-8") as f:
+        f.writelines(comments)
         f.writelines("%s=%s\n" % item for item in values.items())
     loaded_at = os.stat(data_file).st_mtime
 

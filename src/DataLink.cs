@@ -77,6 +77,7 @@ namespace DataLink
             {
                 DataLink.frmLanguage langForm = new frmLanguage();
                 langForm.ShowDialog();
+                langForm.Dispose();
             }
 
 

@@ -2,6 +2,7 @@ namespace DataLink
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.IO.Ports;
     using System.Threading;
 
@@ -57,7 +58,7 @@ namespace DataLink
                 if (commandResult == string.Empty)
                     result = false;
                 else
-                    this._Version = Convert.ToSingle(commandResult);
+                    this._Version = Convert.ToSingle(commandResult, CultureInfo.InvariantCulture);
             }
             if (result)
             {
@@ -359,12 +360,14 @@ namespace DataLink
             // reception.
             receiveTimeout = Environment.TickCount + timeOut;
             dataReceived = false;
+            string reply = string.Empty;
             while (!dataReceived)
             {
                 // response.
                 if (serialPort.BytesToRead > 0)
                 {
                     string input = serialPort.ReadExisting();
+                    reply += input;
                     for (i = 0; i < input.Length; i++)
                         hexIn = hexIn + input[i] + " ";
                     // hexIn gathers every chunk with a space after each character. TrimEnd drops
@@ -372,16 +375,17 @@ namespace DataLink
                     // ':'.
                     if (hexIn.TrimEnd().EndsWith(":")) // "{0}{1} <name|value>\r:"
                     {
-                        for (i = 0; i < input.Length; i++)
+                        for (i = 0; i < reply.Length; i++)
                         {
-                            // Each CR in this chunk sets the result to the rest of the chunk minus
-                            // its last character, trimmed, so the last CR wins. For example, the
-                            // chunk "OK\r7.01:" gives "7.01". A CR that is the chunk's final
-                            // character ends the wait without changing the result.
-                            if (input[i] == '\r')
+                            // Each CR in the reply gathered so far sets the result to the rest of
+                            // the reply minus its last character, trimmed, so the last CR wins.
+                            // For example, "OK\r7.01:" gives "7.01", also when it came as "OK\r"
+                            // and "7.01:". A CR that is the reply's final character ends the wait
+                            // without changing the result.
+                            if (reply[i] == '\r')
                             {
-                                if (i < (input.Length - 1))
-                                    result = input.Substring(i + 1, input.Length - i - 2).Trim();
+                                if (i < (reply.Length - 1))
+                                    result = reply.Substring(i + 1, reply.Length - i - 2).Trim();
                                 dataReceived = true;
                             }
                         }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace DataLink
@@ -73,7 +74,8 @@ namespace DataLink
 
         /// <summary>
         /// Picks the value label's color. When HandleAlarms is on, the text is parsed with
-        /// float.Parse in the current culture, so empty or non-numeric text throws FormatException.
+        /// float.Parse as the meter writes it (a dot for decimals), so empty or non-numeric text
+        /// throws FormatException.
         /// Both checks are strict, so a reading equal to a bound is not an alarm. Max is tested
         /// first, and an alarm color overrides the hold grey.
         /// </summary>
@@ -83,13 +85,13 @@ namespace DataLink
             {
                 // The bounds default to 0, so with alarms on and no range set, a reading of 5
                 // turns red and -1 turns blue.
-                if (float.Parse(this.MeasureValue) > this.AlarmRange_MaxValue)
+                if (float.Parse(this.MeasureValue, CultureInfo.InvariantCulture) > this.AlarmRange_MaxValue)
                 {
                     lblMeasureValue.ForeColor = Color.Red;
                     _Alarm = true;
                     return;
                 }
-                if (float.Parse(this.MeasureValue) < this.AlarmRange_MinValue)
+                if (float.Parse(this.MeasureValue, CultureInfo.InvariantCulture) < this.AlarmRange_MinValue)
                 {
                     lblMeasureValue.ForeColor = Color.Blue;
                     _Alarm = true;
@@ -204,7 +206,7 @@ namespace DataLink
         }
         public bool IsLastOnScreen
         {
-            get { return linBottom.Visible; }
+            get { return !linBottom.Visible; }
             set
             {
                 // The last row hides its bottom separator line.
@@ -245,9 +247,10 @@ namespace DataLink
         private bool _IsReference = false;
         public bool IsReference
         {
-            get { return pctReference.Visible; }
+            get { return _IsReference; }
             set
             {
+                _IsReference = value;
                 // The icon is picked by the theme at the time of this call. Changing DarkTheme
                 // later does not swap the two icons.
                 if (!_DarkTheme)

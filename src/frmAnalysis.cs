@@ -78,7 +78,7 @@ namespace DataLink
                     fInput.FormClosed += new FormClosedEventHandler(this.frmInput_FormClosed);
                     fInput.Show();
                 }
-                else if (items != null && SubItemInd >= 2 && SubItemInd <= 2 + clsShared.Device.Templates.Count() && ItemInd >= 0)
+                else if (items != null && SubItemInd >= 2 && SubItemInd < 2 + clsShared.Device.Templates.Count() && ItemInd >= 0)
                 {
                     while (clsShared.Device.Templates.Count == 0) Application.DoEvents();
 

@@ -550,7 +550,7 @@ namespace DataLink
                                     temp3 = string.Format("|{0," + lstMaxLength[i].ToString() + "}|", temp3.Replace("Ω", "ohm").Replace("   ", " ").Replace("\n", "").Replace("\r", ""));
                                 else
                                     if (lstDataTable.Columns[i].TextAlign == HorizontalAlignment.Center)
-                                        temp3 = string.Format("|{0,-" + lstMaxLength[i].ToString() + "}|", string.Format("{0," + ((lstMaxLength[i] + temp.Replace("Ω", "ohm").Replace("   ", " ").Replace("\n", "").Replace("\r", "").Length) / 2).ToString() + "}", temp3.Replace("Ω", "ohm").Replace("   ", " ").Replace("\n", "").Replace("\r", "")));
+                                        temp3 = string.Format("|{0,-" + lstMaxLength[i].ToString() + "}|", string.Format("{0," + ((lstMaxLength[i] + temp3.Replace("Ω", "ohm").Replace("   ", " ").Replace("\n", "").Replace("\r", "").Length) / 2).ToString() + "}", temp3.Replace("Ω", "ohm").Replace("   ", " ").Replace("\n", "").Replace("\r", "")));
                                     else
                                         temp3 = string.Format("|{0,-" + lstMaxLength[i].ToString() + "}|", temp3.Replace("Ω", "ohm").Replace("   ", " ").Replace("\n", "").Replace("\r", ""));
 

@@ -110,9 +110,9 @@ namespace DataLink
                         // Threshold needs one more entry than Slope_perc, because row x spans
                         // Threshold[x] to Threshold[x+1]. Three thresholds give two rows.
                         range = string.Format("({0} | {1})", clsShared.Device.CalibrationData_ORP.Threshold[x], clsShared.Device.CalibrationData_ORP.Threshold[x + 1]);
-                        // Parsed with the current culture and rounded to a whole percent, so
-                        // "97.6" shows as "98%".
-                        slope = string.Format("{0:0}%", float.Parse(clsShared.Device.CalibrationData_ORP.Slope_perc[x]));
+                        // Parsed as the meter writes it (a dot for decimals) and rounded to a
+                        // whole percent, so "97.6" shows as "98%".
+                        slope = string.Format("{0:0}%", float.Parse(clsShared.Device.CalibrationData_ORP.Slope_perc[x], System.Globalization.CultureInfo.InvariantCulture));
                         // With "(-200 | 0)" (10 characters) and "98%" (3), 19 spaces keep the row
                         // 32 wide.
                         tmpStr += range + new string(' ', 32 - (range.Length + slope.Length)) + slope;
@@ -488,7 +488,7 @@ namespace DataLink
                                 // measureIndexes lives across all rows of the record, so each
                                 // measure fills one row at most. A row takes the first measure not
                                 // used by an earlier row.
-                                if (!measureIndexes.Contains(i))
+                                if (!added && !measureIndexes.Contains(i))
                                 {
                                     visualizationOptions = clsDevice.MeasureVisualizationOptions(clsShared.Device.ModelID, measures[i]);
                                     subItems[4] = visualizationOptions.TableDataMode;

@@ -2,6 +2,7 @@ namespace DataLink
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Windows.Forms;
@@ -122,17 +123,18 @@ namespace DataLink
                 double temperature = 0d;
                 double value = 0d;
 
-                // Once a temperature series exists, double.Parse throws on an empty or non-numeric
-                // temperature cell in any matching row.
+                // Once a temperature series exists, a matching row whose temperature cell is empty
+                // or non-numeric leaves temperatureConverted false and is skipped. Cells are read
+                // as the meter writes them (a dot for decimals).
                 if (hasTemperature)
-                    temperatureConverted = clsDevice.ConvertToMeasureUnit(double.Parse(this.lstDataTable.Items[row].SubItems[7].Text), this.lstDataTable.Items[row].SubItems[8].Text, this._TemperatureMeasureUnit, out temperature);
+                    temperatureConverted = double.TryParse(this.lstDataTable.Items[row].SubItems[7].Text, NumberStyles.Float, CultureInfo.InvariantCulture, out temperature) && clsDevice.ConvertToMeasureUnit(temperature, this.lstDataTable.Items[row].SubItems[8].Text, this._TemperatureMeasureUnit, out temperature);
                 else
                     temperatureConverted = true;
 
                 // point is reused across rows, so Y is reset first. A value that does not parse
                 // leaves valueConverted false and the row is skipped.
                 point.Y = 0d;
-                if (double.TryParse(this.lstDataTable.Items[row].SubItems[5].Text, out value))
+                if (double.TryParse(this.lstDataTable.Items[row].SubItems[5].Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
                     valueConverted = clsDevice.ConvertToMeasureUnit(value, this.lstDataTable.Items[row].SubItems[6].Text, this._ValuesMeasureUnit, out point.Y);
 
                 // A row is dropped when either its value or its temperature cannot be brought to

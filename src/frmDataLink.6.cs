@@ -3,6 +3,7 @@ namespace DataLink
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Windows.Forms;
@@ -171,7 +172,7 @@ namespace DataLink
             int.TryParse(clsShared.Device.Parameter("ReferenceProbe").Value.ToString(), out reference);
             bool showDifference = clsShared.Device.ModelID == "10" || clsShared.Device.Parameter("ViewTempDifference").Value.ToString() == "1";
             float referenceValue = 0f;
-            bool hasReference = reference >= 1 && reference <= channels.Count && float.TryParse(channels[reference - 1].Value, out referenceValue);
+            bool hasReference = reference >= 1 && reference <= channels.Count && float.TryParse(channels[reference - 1].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out referenceValue);
             for (int i = 0; i < channels.Count; i++)
             {
                 ctlTemp74MultiviewItem item = (ctlTemp74MultiviewItem)pnlRealTime.Controls[i + 1];
@@ -180,13 +181,13 @@ namespace DataLink
                 item.DarkTheme = clsShared.Device.Parameter("DarkTheme").Value.ToString() == "1";
                 item.Channel = "CH" + (i + 1);
                 item.MeasureUnit = clsDevice.MeasureVisualizationOptions(clsShared.Device.ModelID, channels[i]).MeasureUnit;
-                item.AlarmRange_MinValue = range.Length == 2 && float.TryParse(range[0], out min) ? min : 0f;
-                item.AlarmRange_MaxValue = range.Length == 2 && float.TryParse(range[1], out max) ? max : 0f;
+                item.AlarmRange_MinValue = range.Length == 2 && float.TryParse(range[0], NumberStyles.Float, CultureInfo.InvariantCulture, out min) ? min : 0f;
+                item.AlarmRange_MaxValue = range.Length == 2 && float.TryParse(range[1], NumberStyles.Float, CultureInfo.InvariantCulture, out max) ? max : 0f;
                 item.HandleAlarms = false;
                 item.MeasureValue = channels[i].Value;
-                item.HandleAlarms = clsShared.Device.Parameter("Alarms_CH" + (i + 1)).Value.ToString() == "1" && float.TryParse(channels[i].Value, out value);
+                item.HandleAlarms = clsShared.Device.Parameter("Alarms_CH" + (i + 1)).Value.ToString() == "1" && float.TryParse(channels[i].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
                 item.IsReference = reference == i + 1;
-                item.TemperatureDifference = hasReference && showDifference && reference != i + 1 && float.TryParse(channels[i].Value, out value)
+                item.TemperatureDifference = hasReference && showDifference && reference != i + 1 && float.TryParse(channels[i].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out value)
                     ? (value - referenceValue).ToString("+0.00;-0.00;0.00") : string.Empty;
                 item.IsLastOnScreen = i == channels.Count - 1;
             }

@@ -230,8 +230,9 @@ namespace DataLink {
                     lblCalData_pH.Show();
                     lblCalData_ORP.Hide();
                     lblCalData_TEMP.Hide();
-                    // leggo dati di calibrazione pH e ION
+                    // leggo dati di calibrazione pH, COND e ION
                     CalibrationData.Add(clsDevice.enmMeasureType.pH);
+                    CalibrationData.Add(clsDevice.enmMeasureType.Cond_S_cm);
                     CalibrationData.Add(clsDevice.enmMeasureType.ION);
                     break;
                 case "76":  // SG98x
@@ -527,9 +528,9 @@ namespace DataLink {
                         // Slope_perc.Count + 1 values or the indexer throws; for example
                         // thresholds 0, 7, 14 give the rows (0 | 7) and (7 | 14).
                         CurrentThreshold = string.Format("({0} | {1})", clsShared.Device.CalibrationData_pH.Threshold[index], clsShared.Device.CalibrationData_pH.Threshold[index + 1]);
-                        // The slope string is parsed with the current culture settings and rounded
-                        // to a whole percent, so 97.6 is shown as 98%.
-                        currentSlope = string.Format("{0:0}%", float.Parse(clsShared.Device.CalibrationData_pH.Slope_perc[index]));
+                        // The slope string is parsed as the meter writes it (a dot for decimals)
+                        // and rounded to a whole percent, so 97.6 is shown as 98%.
+                        currentSlope = string.Format("{0:0}%", float.Parse(clsShared.Device.CalibrationData_pH.Slope_perc[index], System.Globalization.CultureInfo.InvariantCulture));
                         // The padding count must not go below zero, since new string throws on a
                         // negative count; the threshold text plus the slope text may take at most
                         // 32 characters.
@@ -608,9 +609,9 @@ namespace DataLink {
                         // Threshold needs one more entry than K_Cell_Value, because row i reads
                         // Threshold[i] and Threshold[i + 1].
                         CurrentThreshold = string.Format("({0} | {1})", clsShared.Device.CalibrationData_Cond.Threshold[index], clsShared.Device.CalibrationData_Cond.Threshold[index + 1]);
-                        // The cell constant is parsed with the current culture settings and shown
-                        // with two decimals, so 0.4756 becomes 0.48.
-                        currentSlope = string.Format("{0:0.00}", float.Parse(clsShared.Device.CalibrationData_Cond.K_Cell_Value[index]));
+                        // The cell constant is parsed as the meter writes it (a dot for decimals)
+                        // and shown with two decimals, so 0.4756 becomes 0.48.
+                        currentSlope = string.Format("{0:0.00}", float.Parse(clsShared.Device.CalibrationData_Cond.K_Cell_Value[index], System.Globalization.CultureInfo.InvariantCulture));
                         results += CurrentThreshold + new string(' ', 32 - (CurrentThreshold.Length + currentSlope.Length)) + currentSlope;
                     }
                 } else {
@@ -730,7 +731,7 @@ namespace DataLink {
                     // As in the pH table, Threshold needs one more entry than Slope_perc, because
                     // row i reads Threshold[i] and Threshold[i + 1].
                     CurrentThreshold = string.Format("({0} | {1})", clsShared.Device.CalibrationData_Ion.Threshold[index], clsShared.Device.CalibrationData_Ion.Threshold[index + 1]);
-                    currentSlope = string.Format("{0:0}%", float.Parse(clsShared.Device.CalibrationData_Ion.Slope_perc[index]));
+                    currentSlope = string.Format("{0:0}%", float.Parse(clsShared.Device.CalibrationData_Ion.Slope_perc[index], System.Globalization.CultureInfo.InvariantCulture));
                     results += CurrentThreshold + new string(' ', 32 - (CurrentThreshold.Length + currentSlope.Length)) + currentSlope;
                 }
             }

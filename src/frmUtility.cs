@@ -39,9 +39,9 @@ namespace DataLink
 
             Translate();
 
+            txtLog.Text = string.Empty;
             AddLogList(clsShared.Logger.Items);
             clsShared.Logger.Added += Log_Added;
-            txtLog.Text = string.Empty;
             this.Shown += frmUtility_Shown;
             tmrCheckLogUpdates.Start();
             // Shown fires only on first display, and the form is hidden rather than closed, so the
@@ -643,7 +643,7 @@ namespace DataLink
 
         /// <summary>
         /// Sends one package of len bytes from start, rereading the file each time; the last
-        /// package may be shorter. start must not exceed the file length.
+        /// package may be shorter. From a start at or past the file's end an empty package goes.
         /// </summary>
         private void Boot_SendData(int start, int len)
         {
@@ -668,7 +668,7 @@ namespace DataLink
                         lPackage.AddRange(lFileData.GetRange(lEffectiveStart, lEffectiveLen));
                         lEffectiveStart += lEffectiveLen;
                     }
-                    else
+                    else if (lEffectiveStart < lFileData.Count)
                     {
                         lPackage.AddRange(lFileData.GetRange(lEffectiveStart, (lFileData.Count - lEffectiveStart)));
                         lEffectiveStart = lFileData.Count;

@@ -2,7 +2,8 @@
 """Stand-in for a bench meter on a serial port (a device is not rebuilt here).
 
 It reads what clsDevice.SerialPort_WriteCommand sends on standard input ("2016I", then one line a
-character, then a CR line) and answers "<command>\\r<value>:" on standard output. The values come
+character, then a CR line) and answers "<command>\\r" and, 60 ms later, "<value>:" on standard
+output, so that a reply reaches the program in two pieces, as a meter's may. The values come
 from a plain text data file of "COMMAND=VALUE" lines ("GET 120=CMMP6"), re-read when the file
 changes. "SET <register> <value>" stores the value under "GET <register>" and writes the file back,
 its "#" comment lines first. The boot-loader commands are acknowledged, and the firmware bytes (a
@@ -13,6 +14,7 @@ EXEC:"meter.py data.txt firmware.bin".
 import base64
 import os
 import sys
+import time
 
 data_file = sys.argv[1]
 firmware_file = sys.argv[2] if len(sys.argv) > 2 else data_file + ".firmware.bin"
@@ -72,10 +74,13 @@ def main():
         elif command is None:
             pending = base64.b64decode(line.strip()) if line.strip() else b""
         elif line == "\r":
-            reply = "%s\r%s:" % (command, execute(command, pending))
-            pending, command = b"", None
-            stdout.write(reply.encode("utf-8"))
+            value = execute(command, pending)
+            stdout.write(("%s\r" % command).encode("utf-8"))
             stdout.flush()
+            time.sleep(0.06)
+            stdout.write(("%s:" % value).encode("utf-8"))
+            stdout.flush()
+            pending, command = b"", None
         else:
             command += line[:1] if line else ""
 

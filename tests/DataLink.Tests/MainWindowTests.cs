@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using DataLink;
@@ -84,9 +86,15 @@ namespace DataLink.Tests
         public void LastCalibration_ShowsThePanelsOfTheModel()
         {
             frmDataLink form = Start();
-            using (new Meter("76"))
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
+            using (Meter meter = new Meter("76"))
             {
+                File.WriteAllText(meter.DataFile, File.ReadAllText(meter.DataFile).Replace("Offset=2.1 mV", "Offset=2.1 mV|Threshold=-200,0,200|Slope_perc=97.6,98.4"));
                 Tick(form);
+                Thread.CurrentThread.CurrentCulture = culture;
+                Assert.Equal("1,20", form.lblFirmwareVersion.Text);
+                Assert.Contains("(-200 | 0)" + new string(' ', 19) + "98%", form.lblCalData_ORP.Text);
                 Assert.True(form.lblCalData_pH.Visible && form.lblCalData_ORP.Visible && form.lblCalData_COND.Visible && form.lblCalData_ION.Visible);
                 Assert.False(form.lblCalData_DO.Visible || form.lblCalData_TEMP.Visible);
                 Assert.Contains("2026-12-01 - 09:30:00 - 25.0 °C", form.lblCalData_pH.Text);
@@ -94,6 +102,13 @@ namespace DataLink.Tests
                 Assert.Contains("DHS Sensor: DHS pH 201", form.lblCalData_pH.Text);
                 Assert.Contains("(0 | 2000)", form.lblCalData_COND.Text);
                 Assert.Contains("Range (mg/l)", form.lblCalData_ION.Text);
+            }
+            using (Meter meter = new Meter("76"))
+            {
+                File.WriteAllText(meter.DataFile, File.ReadAllText(meter.DataFile).Replace("RMD 102=76", "RMD 102=73"));
+                Tick(form);
+                Assert.True(form.lblCalData_COND.Visible);
+                Assert.Contains("(0 | 2000)", form.lblCalData_COND.Text);
             }
             using (new Meter("10"))
             {
@@ -147,9 +162,13 @@ namespace DataLink.Tests
                 List<ctlTemp74MultiviewItem> rows = form.pnlRealTime.Controls.OfType<ctlTemp74MultiviewItem>().ToList();
                 Assert.Equal(new[] { "CH1", "CH2", "CH3", "CH4" }, rows.Select(r => r.Channel));
                 Assert.True(rows[0].IsReference);
+                Assert.Equal(new[] { false, false, false, true }, rows.Select(r => r.IsLastOnScreen));
                 Assert.Equal("+0.60", rows[1].TemperatureDifference);
                 Assert.Equal(System.Drawing.Color.Red, rows[2].MeasureColor);
                 Assert.Equal(System.Drawing.Color.Blue, rows[3].MeasureColor);
+                clsShared.Device.Parameter("DarkTheme").Value = "1";
+                Call(form, "ShowRealTime", clsShared.Device.Measures);
+                Assert.True(rows[0].IsReference);
             }
             form.Close();
         }
@@ -202,6 +221,8 @@ namespace DataLink.Tests
             Assert.Equal(new[] { "25.0", "°C", "MTC" }, new[] { 7, 8, 9 }.Select(i => form.lstDataTable.Items[0].SubItems[i].Text));
             Call(form, "AddTableDataRecord", clsDevice.ParseMeasures("Date=d;Time=t;mV=12/M;Temperature_C=20/M"), false);
             Assert.Equal("20", form.lstDataTable.Items[1].SubItems[7].Text);
+            Call(form, "AddTableDataRecord", clsDevice.ParseMeasures("Date=d;Time=t;pH=7.00/M;mV=-3/M;Temperature_C=25/M;Temperature_C=24/M"), false);
+            Assert.Equal(new[] { "pH 25", "mV 24" }, new[] { 2, 3 }.Select(i => form.lstDataTable.Items[i].SubItems[4].Text + " " + form.lstDataTable.Items[i].SubItems[7].Text));
             form.Close();
         }
 
@@ -290,6 +311,10 @@ namespace DataLink.Tests
                 Call(form, "OpenTable", Path.Combine(folder, "table.txt"));
                 Assert.Equal(rows, form.lstDataTable.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray()).ToArray());
                 Assert.Equal(4, Get<Dictionary<string, CheckBox>>(form, "_ChartSeries").Count);
+                File.AppendAllText(Path.Combine(folder, "table.txt"), "\t9\t2026-12-11\t09:00:00\tpH\t7.10\tpH\t\t\t\t\n");
+                Call(form, "OpenTable", Path.Combine(folder, "table.txt"));
+                Get<Dictionary<string, CheckBox>>(form, "_ChartSeries")["pH"].Checked = true;
+                Assert.Equal(new[] { 6.90, 6.98, 7.05 }, form.crtChart.Series["pH"].Points.Select(p => p.YValue));
             }
             Directory.Delete(folder, true);
             form.Close();

@@ -101,6 +101,7 @@ namespace DataLink.Tests
             Call(form, "pctLog_Click", null, EventArgs.Empty);
             frmUtility utility = Get<frmUtility>(form, "_frmUtility");
             Assert.True(Get<Panel>(utility, "pnlLock").Visible);
+            Assert.Contains(clsShared.Logger.Items.Last(), Get<TextBox>(utility, "txtLog").Text);
             TextBox limit = Get<TextBox>(utility, "txtLogLimit");
             limit.Text = "50";
             Call(utility, "btnSetLogLimit_Click", null, EventArgs.Empty);
@@ -128,6 +129,14 @@ namespace DataLink.Tests
                 for (int i = 0; i < firmware.Length; i += 240)
                     Assert.True(clsShared.Device.Command_SendFwData(firmware.Skip(i).Take(240).ToList()));
                 Assert.True(clsShared.Device.Command_EndFwUpdate());
+                Assert.Equal(firmware, File.ReadAllBytes(meter.FirmwareFile));
+
+                Call(form, "pctLog_Click", null, EventArgs.Empty);
+                frmUtility utility = Get<frmUtility>(form, "_frmUtility");
+                File.WriteAllBytes(Get<Label>(utility, "lblFilePath").Text = Path.Combine(Path.GetDirectoryName(meter.FirmwareFile), "firmware.hex"), firmware);
+                Get<NumericUpDown>(utility, "inmStartIndex").Value = firmware.Length;
+                Call(utility, "btnBoot_SendNextData_Click", null, EventArgs.Empty);
+                Call(utility, "btnBoot_SendNextData_Click", null, EventArgs.Empty);
                 Assert.Equal(firmware, File.ReadAllBytes(meter.FirmwareFile));
                 Assert.True(clsShared.Device.CheckConnection(false));
             }

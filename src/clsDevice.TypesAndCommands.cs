@@ -13,7 +13,7 @@ namespace DataLink
     public partial class clsDevice
     {
         public enum enmMeasureType { ALL, Date, Time, Sample_Id, RealTimeInfo, pH, mV, ORP, rH, Cond_S_cm, Cond_mS_cm, TDS, Salinity, ION, O2_perc, O2_mg_l, O2_mbar, Temperature_C, Temperature_F }
-        public enum enmBootlLoaderType { ACQ, STL }
+        public enum enmBootLoaderType { ACQ, STL }
         public enum enm_EventLogType : byte { Menu_pH, Menu_Cond, Menu_ION, Menu_ORP, Menu_O2, Menu_Analysis, Menu_Multiview, Menu_DataLog, Menu_Config, Calibration, Profile }
         public enum enm_EventLogSubType_Calibration : byte { pH, COND, ION, ORP }
         public enum enm_EventLogSubType_Profile : byte { Login, Logout, Ins_Profile, Del_Profile, Upd_Profile }
@@ -464,7 +464,7 @@ namespace DataLink
                 & SerialPort_WriteCommand("SET 633." + change.TemplateId + " " + mask, 1000, false) != string.Empty;
         }
 
-        public bool Command_StartBootLoader(enmBootlLoaderType type)
+        public bool Command_StartBootLoader(enmBootLoaderType type)
         {
             return SerialPort_WriteCommand("BOOT " + type, 2000, false) == "OK";
         }

@@ -306,7 +306,7 @@ namespace DataLink
                 MessageBoxIcon.Question,
                 MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
             {
-                clsShared.Device.Command_StartBootLoader(clsDevice.enmBootlLoaderType.STL);
+                clsShared.Device.Command_StartBootLoader(clsDevice.enmBootLoaderType.STL);
                 Process.GetCurrentProcess().Kill();
             }
         }
@@ -532,7 +532,7 @@ namespace DataLink
                 _PreprogrammingSerialNumberSaving = string.Empty;
             }
 
-            if (clsShared.Device.Command_StartBootLoader(clsDevice.enmBootlLoaderType.ACQ))
+            if (clsShared.Device.Command_StartBootLoader(clsDevice.enmBootLoaderType.ACQ))
             {
                 if (showMessages) { MessageBox.Show("BootLoader ENTER OK"); }
 

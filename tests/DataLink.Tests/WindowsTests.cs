@@ -124,7 +124,7 @@ namespace DataLink.Tests
                 Assert.Equal("SN-000099999", form.lblSerialNumber.Text);
 
                 byte[] firmware = Enumerable.Range(0, 1000).Select(i => (byte)(i * 7)).ToArray();
-                Assert.True(clsShared.Device.Command_StartBootLoader(clsDevice.enmBootlLoaderType.ACQ));
+                Assert.True(clsShared.Device.Command_StartBootLoader(clsDevice.enmBootLoaderType.ACQ));
                 Assert.True(clsShared.Device.Command_StartFwUpdate());
                 for (int i = 0; i < firmware.Length; i += 240)
                     Assert.True(clsShared.Device.Command_SendFwData(firmware.Skip(i).Take(240).ToList()));

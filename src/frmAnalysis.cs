@@ -38,8 +38,6 @@ namespace DataLink
 
         private void lstDataTable_MouseUp(object sender, MouseEventArgs e)
         {
-            int ParId;
-            int FldId;
             Point pl;
             ListViewHitTestInfo ilv;
             clsShared.t_TemplateChange _TemplateChange;
